@@ -1,0 +1,1 @@
+create table Products (id text primary key not null, Name text, Description text);
