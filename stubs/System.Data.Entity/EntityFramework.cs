@@ -48,10 +48,11 @@ namespace System.Data.Objects {
         }
 
         IEnumerable<TEntity> Read<TEntity>(string entitySetName) where TEntity : new() {
+            var columns = Columns(typeof(TEntity));
             using (var reader = Command("select * from " + entitySetName).ExecuteReader(CommandBehavior.CloseConnection))
                 while (reader.Read()) {
                     var entity = new TEntity();
-                    foreach (var property in Columns(typeof(TEntity)))
+                    foreach (var property in columns)
                         property.SetValue(entity, reader[property.Name] is DBNull ? null : reader[property.Name]);
                     yield return entity;
                 }
