@@ -13,5 +13,10 @@ namespace TabViewDemo.Controllers {
 
             return View(products);
         }
+
+        protected override void Dispose(bool disposing) {
+            db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for the Entity Framework members that src/Models calls, since Mono's System.Data.Entity cannot load
 // a model: ObjectContext reads and writes the table named by the entity set through the ADO.NET provider that
 // the EntityClient connection string names, the columns being the properties marked EdmScalarPropertyAttribute.
-// No change tracking: the ReportProperty methods do nothing.
+// No change tracking: the ReportProperty methods do nothing. Each command opens and closes its own connection,
+// so Dispose has nothing to release.
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Common;
@@ -10,7 +11,7 @@ using System.Data.Objects.DataClasses;
 using System.Linq;
 
 namespace System.Data.Objects {
-    public class ObjectContext {
+    public class ObjectContext : IDisposable {
         readonly DbProviderFactory factory;
         readonly string providerConnectionString;
 
@@ -66,6 +67,8 @@ namespace System.Data.Objects {
             command.CommandText = sql;
             return command;
         }
+
+        public void Dispose() { }
 
         static List<Reflection.PropertyInfo> Columns(Type type) {
             return type.GetProperties().Where(p => p.IsDefined(typeof(EdmScalarPropertyAttribute), true)).ToList();
