@@ -9,7 +9,7 @@ namespace TabViewDemo.Controllers {
         public ActionResult Index() {
 
             // ToList runs the query now, so the view receives loaded rows.
-            var products = db.Products.Select(m => m).ToList();
+            var products = db.Products.ToList();
 
             return View(products);
         }
